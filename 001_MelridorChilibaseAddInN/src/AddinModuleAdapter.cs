@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using AddinExpress.MSO;
+using Microsoft.Office.Interop.Outlook;
+
+namespace Melridor.Chilibase.AddInN
+{
+    /// <summary>
+    /// The add-in's one shared worker: it holds the settings, wires the menu buttons that
+    /// AddinModule hands in and keeps every open person panel up to date.
+    /// </summary>
+    public class AddinModuleAdapter
+    {
+        public delegate void SetBoolMethod(bool value);
+        public delegate void SetExplorerPositionMethod(ExplorerPosition value);
+
+        public static AddinModuleAdapter Instance { get; set; }
+
+        private Settings Settings;
+        private SetExplorerPositionMethod SetMainViewerPosition;
+        private ADXCommandBarButton[] Buttons;
+        private Dictionary<ADXCommandBarButton, ExplorerPosition> PositionButtons;
+        /// <summary>
+        /// In the order of the panel's columns, which is not the order AddinModule hands them in.
+        /// </summary>
+        private ADXCommandBarButton[] ColumnButtons;
+        private readonly List<PersonPanel> MainControls = new List<PersonPanel>();
+
+        public void Initialize(object hostApplication, SetBoolMethod setMainViewerEnabled, SetExplorerPositionMethod setMainViewerPosition,
+            ADXCommandBarButton fullIndex, ADXCommandBarButton quickIndex, ADXCommandBarButton options,
+            ADXCommandBarButton autoRank, ADXCommandBarButton showMe, ADXCommandBarButton showSpam,
+            ADXCommandBarButton topReadingPane, ADXCommandBarButton leftReadingPane, ADXCommandBarButton rightReadingPane, ADXCommandBarButton bottomReadingPane,
+            ADXCommandBarButton topSubPane, ADXCommandBarButton leftSubPane, ADXCommandBarButton rightSubPane, ADXCommandBarButton bottomSubPane,
+            ADXCommandBarButton bottomNavigationPane, ADXCommandBarButton off,
+            ADXCommandBarButton help, ADXCommandBarButton reportError, ADXCommandBarButton registration, ADXCommandBarButton info,
+            ADXCommandBarButton rankColumn, ADXCommandBarButton relevanceColumn, ADXCommandBarButton descriptionColumn,
+            ADXCommandBarButton lastAbstractReceiverColumn, ADXCommandBarButton lastContactColumn,
+            ADXCommandBarButton lastFromColumn, ADXCommandBarButton lastReceiverColumn)
+        {
+            Settings = Storage.Load<Settings>(Settings.FileName);
+            SetMainViewerPosition = setMainViewerPosition;
+            PositionButtons = new Dictionary<ADXCommandBarButton, ExplorerPosition>
+            {
+                { topReadingPane, ExplorerPosition.ReadingPaneTop },
+                { leftReadingPane, ExplorerPosition.ReadingPaneLeft },
+                { rightReadingPane, ExplorerPosition.ReadingPaneRight },
+                { bottomReadingPane, ExplorerPosition.ReadingPaneBottom },
+                { topSubPane, ExplorerPosition.SubPaneTop },
+                { leftSubPane, ExplorerPosition.SubPaneLeft },
+                { rightSubPane, ExplorerPosition.SubPaneRight },
+                { bottomSubPane, ExplorerPosition.SubPaneBottom },
+                { bottomNavigationPane, ExplorerPosition.NavigationPaneBottom },
+                { off, ExplorerPosition.Off }
+            };
+            foreach (KeyValuePair<ADXCommandBarButton, ExplorerPosition> pair in PositionButtons)
+            {
+                ExplorerPosition position = pair.Value;
+                pair.Key.Click += delegate { Settings.Position = position; ApplySettings(); };
+            }
+            ColumnButtons = new ADXCommandBarButton[] { rankColumn, relevanceColumn, descriptionColumn, lastContactColumn, lastAbstractReceiverColumn, lastReceiverColumn, lastFromColumn };
+            for (int i = 0; i < ColumnButtons.Length; i++)
+            {
+                int column = i;
+                ColumnButtons[i].Click += delegate { Settings.Columns[column] = !Settings.Columns[column]; ApplySettings(); };
+            }
+            Buttons = new ADXCommandBarButton[] { fullIndex, quickIndex, options, autoRank, showMe, showSpam, help, reportError, registration, info }
+                .Concat(PositionButtons.Keys).Concat(ColumnButtons).ToArray();
+            setMainViewerEnabled(true);
+            RefreshMainMenuActions();
+        }
+
+        public ExplorerPosition GetMainViewerExplorerPosition()
+        {
+            return Settings.Position;
+        }
+
+        /// <summary>
+        /// Enables the buttons and sets each toggle's pressed state from the settings.
+        /// </summary>
+        public void RefreshMainMenuActions()
+        {
+            foreach (ADXCommandBarButton button in Buttons) button.Enabled = true;
+            foreach (KeyValuePair<ADXCommandBarButton, ExplorerPosition> pair in PositionButtons) SetPressed(pair.Key, pair.Value == Settings.Position);
+            for (int column = 0; column < ColumnButtons.Length; column++) SetPressed(ColumnButtons[column], Settings.Columns[column]);
+        }
+
+        public void Shutdown()
+        {
+            Storage.Save(Settings, Settings.FileName);
+            Instance = null;
+        }
+
+        public Control CreateMainControl()
+        {
+            PersonPanel panel = new PersonPanel();
+            panel.Fill(Settings);
+            return panel;
+        }
+
+        public void RegisterMainControl(Control control, Explorer explorer)
+        {
+            MainControls.Add((PersonPanel)control);
+        }
+
+        public void UnregisterMainControl(Control control)
+        {
+            MainControls.Remove((PersonPanel)control);
+        }
+
+        /// <summary>
+        /// Stores the settings and applies them: the panel's position, every open panel and the menu.
+        /// </summary>
+        private void ApplySettings()
+        {
+            Storage.Save(Settings, Settings.FileName);
+            SetMainViewerPosition(Settings.Position);
+            foreach (PersonPanel panel in MainControls) panel.Fill(Settings);
+            RefreshMainMenuActions();
+        }
+
+        private static void SetPressed(ADXCommandBarButton button, bool pressed)
+        {
+            button.State = pressed ? ADXMsoButtonState.adxMsoButtonDown : ADXMsoButtonState.adxMsoButtonUp;
+        }
+    }
+}

@@ -1,0 +1,85 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using AddinExpress.OL;
+using Melridor.Chilibase.AddInN;
+using Microsoft.Office.Interop.Outlook;
+using Application = Microsoft.Office.Interop.Outlook.Application;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Melridor.Chilibase.Tests
+{
+    /// <summary>
+    /// Starts the add-in in the host program on a mailbox of the test's own, with the settings in a
+    /// folder of its own, and closes it at the end.
+    /// </summary>
+    public abstract class HostTest : IDisposable
+    {
+        protected const string Me = "me@example.org";
+        protected readonly string Folder = Path.Combine(Path.GetTempPath(), "chilibase-" + Guid.NewGuid());
+        protected AddinModule Module;
+        protected Explorer Explorer;
+
+        protected HostTest()
+        {
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Folder, "config"));
+        }
+
+        protected string Mailbox { get { return Path.Combine(Folder, "Mailbox"); } }
+
+        protected void Start()
+        {
+            Application application = new Application(Mailbox, Me);
+            Module = Host.Program.Start(application);
+            Explorer = application.Explorers[0];
+        }
+
+        protected void Restart()
+        {
+            Explorer.Close();
+            Start();
+        }
+
+        /// <summary>
+        /// Follows the captions through the menu; where a caption stands twice, the last one.
+        /// </summary>
+        protected ToolStripMenuItem Item(params string[] captions)
+        {
+            ToolStripItemCollection items = Explorer.MenuBar.Items;
+            ToolStripMenuItem item = null;
+            foreach (string caption in captions)
+            {
+                item = items.OfType<ToolStripMenuItem>().Last(i => i.Text == caption);
+                items = item.DropDownItems;
+            }
+            return item;
+        }
+
+        protected void Click(params string[] captions)
+        {
+            Item(captions).PerformClick();
+        }
+
+        /// <summary>
+        /// The person panel's form, wherever it is docked.
+        /// </summary>
+        protected ADXOlForm PanelForm
+        {
+            get { return new Control[] { Explorer.ReadingPane, Explorer.SubPane, Explorer.NavigationPane }.SelectMany(pane => pane.Controls.OfType<ADXOlForm>()).Single(); }
+        }
+
+        protected PersonPanel Panel
+        {
+            get { return PanelForm.Controls.OfType<PersonPanel>().Single(); }
+        }
+
+        public void Dispose()
+        {
+            if (!Explorer.IsDisposed) Explorer.Close();
+            Directory.Delete(Folder, true);
+        }
+    }
+}
