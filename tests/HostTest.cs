@@ -19,6 +19,7 @@ namespace Melridor.Chilibase.Tests
     public abstract class HostTest : IDisposable
     {
         protected const string Me = "me@example.org";
+        protected static readonly DateTime Monday = new DateTime(2026, 12, 7, 9, 0, 0);
         protected readonly string Folder = Path.Combine(Path.GetTempPath(), "chilibase-" + Guid.NewGuid());
         protected AddinModule Module;
         protected Explorer Explorer;
@@ -29,6 +30,17 @@ namespace Melridor.Chilibase.Tests
         }
 
         protected string Mailbox { get { return Path.Combine(Folder, "Mailbox"); } }
+
+        /// <summary>
+        /// Writes a mail into a folder of the mailbox.
+        /// </summary>
+        protected void Mail(string folder, DateTime time, string from, string to, string more = "")
+        {
+            string directory = Path.Combine(Mailbox, folder);
+            Directory.CreateDirectory(directory);
+            File.WriteAllText(Path.Combine(directory, Guid.NewGuid() + ".eml"),
+                "From: " + from + "\nTo: " + to + "\n" + more + "Date: " + time.ToUniversalTime().ToString("r") + "\nSubject: Hello\n\nHello.\n");
+        }
 
         protected void Start()
         {
@@ -74,6 +86,14 @@ namespace Melridor.Chilibase.Tests
         protected PersonPanel Panel
         {
             get { return PanelForm.Controls.OfType<PersonPanel>().Single(); }
+        }
+
+        /// <summary>
+        /// The panel's rows, each its texts joined by |.
+        /// </summary>
+        protected string[] Rows
+        {
+            get { return Panel.List.Items.Cast<ListViewItem>().Select(row => string.Join("|", row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(text => text.Text))).ToArray(); }
         }
 
         public void Dispose()

@@ -4,12 +4,13 @@ using System.Linq;
 using System.Windows.Forms;
 using AddinExpress.MSO;
 using Microsoft.Office.Interop.Outlook;
+using Application = Microsoft.Office.Interop.Outlook.Application;
 
 namespace Melridor.Chilibase.AddInN
 {
     /// <summary>
-    /// The add-in's one shared worker: it holds the settings, wires the menu buttons that
-    /// AddinModule hands in and keeps every open person panel up to date.
+    /// The add-in's one shared worker: it holds the settings and the person base, wires the menu
+    /// buttons that AddinModule hands in and keeps every open person panel up to date.
     /// </summary>
     public class AddinModuleAdapter
     {
@@ -18,7 +19,10 @@ namespace Melridor.Chilibase.AddInN
 
         public static AddinModuleAdapter Instance { get; set; }
 
+        private Application HostApplication;
         private Settings Settings;
+        private PersonBase Persons;
+        private string IndexResult = "";
         private SetExplorerPositionMethod SetMainViewerPosition;
         private ADXCommandBarButton[] Buttons;
         private Dictionary<ADXCommandBarButton, ExplorerPosition> PositionButtons;
@@ -26,6 +30,9 @@ namespace Melridor.Chilibase.AddInN
         /// In the order of the panel's columns, which is not the order AddinModule hands them in.
         /// </summary>
         private ADXCommandBarButton[] ColumnButtons;
+        private ADXCommandBarButton AutoRankButton;
+        private ADXCommandBarButton ShowMeButton;
+        private ADXCommandBarButton ShowSpamButton;
         private readonly List<PersonPanel> MainControls = new List<PersonPanel>();
 
         public void Initialize(object hostApplication, SetBoolMethod setMainViewerEnabled, SetExplorerPositionMethod setMainViewerPosition,
@@ -39,7 +46,9 @@ namespace Melridor.Chilibase.AddInN
             ADXCommandBarButton lastAbstractReceiverColumn, ADXCommandBarButton lastContactColumn,
             ADXCommandBarButton lastFromColumn, ADXCommandBarButton lastReceiverColumn)
         {
+            HostApplication = (Application)hostApplication;
             Settings = Storage.Load<Settings>(Settings.FileName);
+            Persons = Storage.Load<PersonBase>(PersonBase.FileName);
             SetMainViewerPosition = setMainViewerPosition;
             PositionButtons = new Dictionary<ADXCommandBarButton, ExplorerPosition>
             {
@@ -65,6 +74,19 @@ namespace Melridor.Chilibase.AddInN
                 int column = i;
                 ColumnButtons[i].Click += delegate { Settings.Columns[column] = !Settings.Columns[column]; ApplySettings(); };
             }
+            fullIndex.Click += delegate { Index(true); };
+            quickIndex.Click += delegate { Index(false); };
+            AutoRankButton = autoRank;
+            AutoRankButton.Click += delegate
+            {
+                Settings.AutoRank = !Settings.AutoRank;
+                if (Settings.AutoRank) Persons.RankByRelevance();
+                ApplySettings();
+            };
+            ShowMeButton = showMe;
+            ShowMeButton.Click += delegate { Settings.ShowMe = !Settings.ShowMe; ApplySettings(); };
+            ShowSpamButton = showSpam;
+            ShowSpamButton.Click += delegate { Settings.ShowSpam = !Settings.ShowSpam; ApplySettings(); };
             Buttons = new ADXCommandBarButton[] { fullIndex, quickIndex, options, autoRank, showMe, showSpam, help, reportError, registration, info }
                 .Concat(PositionButtons.Keys).Concat(ColumnButtons).ToArray();
             setMainViewerEnabled(true);
@@ -84,29 +106,50 @@ namespace Melridor.Chilibase.AddInN
             foreach (ADXCommandBarButton button in Buttons) button.Enabled = true;
             foreach (KeyValuePair<ADXCommandBarButton, ExplorerPosition> pair in PositionButtons) SetPressed(pair.Key, pair.Value == Settings.Position);
             for (int column = 0; column < ColumnButtons.Length; column++) SetPressed(ColumnButtons[column], Settings.Columns[column]);
+            SetPressed(AutoRankButton, Settings.AutoRank);
+            SetPressed(ShowMeButton, Settings.ShowMe);
+            SetPressed(ShowSpamButton, Settings.ShowSpam);
         }
 
         public void Shutdown()
         {
             Storage.Save(Settings, Settings.FileName);
+            Storage.Save(Persons, PersonBase.FileName);
             Instance = null;
         }
 
         public Control CreateMainControl()
         {
             PersonPanel panel = new PersonPanel();
-            panel.Fill(Settings);
+            panel.Fill(Persons, Settings, IndexResult);
             return panel;
         }
 
         public void RegisterMainControl(Control control, Explorer explorer)
         {
-            MainControls.Add((PersonPanel)control);
+            PersonPanel panel = (PersonPanel)control;
+            panel.Follow(explorer);
+            MainControls.Add(panel);
         }
 
         public void UnregisterMainControl(Control control)
         {
-            MainControls.Remove((PersonPanel)control);
+            PersonPanel panel = (PersonPanel)control;
+            panel.Unfollow();
+            MainControls.Remove(panel);
+        }
+
+        /// <summary>
+        /// Indexes the mailbox into the person base, ranks it when Auto Rank is on, stores it and
+        /// shows it with the result in every open panel.
+        /// </summary>
+        private void Index(bool full)
+        {
+            int read = Persons.Index(HostApplication, full);
+            IndexResult = string.Format("{0} messages read, {1} persons known", read, Persons.Persons.Count);
+            if (Settings.AutoRank) Persons.RankByRelevance();
+            Storage.Save(Persons, PersonBase.FileName);
+            RefreshMainControls();
         }
 
         /// <summary>
@@ -116,8 +159,13 @@ namespace Melridor.Chilibase.AddInN
         {
             Storage.Save(Settings, Settings.FileName);
             SetMainViewerPosition(Settings.Position);
-            foreach (PersonPanel panel in MainControls) panel.Fill(Settings);
+            RefreshMainControls();
             RefreshMainMenuActions();
+        }
+
+        private void RefreshMainControls()
+        {
+            foreach (PersonPanel panel in MainControls) panel.Fill(Persons, Settings, IndexResult);
         }
 
         private static void SetPressed(ADXCommandBarButton button, bool pressed)
