@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -94,6 +95,35 @@ namespace Melridor.Chilibase.Tests
         protected string[] Rows
         {
             get { return Panel.List.Items.Cast<ListViewItem>().Select(row => string.Join("|", row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(text => text.Text))).ToArray(); }
+        }
+
+        /// <summary>
+        /// Runs the action on the next modal dialog once it shows, then closes it, OK or not.
+        /// </summary>
+        protected void OnDialog(Action<Dialog> action)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                Dialog dialog = System.Windows.Forms.Application.OpenForms.OfType<Dialog>().FirstOrDefault(form => form.Visible);
+                if (dialog == null) return;
+                timer.Dispose();
+                try
+                {
+                    action(dialog);
+                }
+                finally
+                {
+                    if (dialog.DialogResult == DialogResult.None) dialog.DialogResult = DialogResult.Cancel;
+                }
+            };
+            timer.Start();
+        }
+
+        protected static IEnumerable<Control> Descendants(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child)));
         }
 
         public void Dispose()

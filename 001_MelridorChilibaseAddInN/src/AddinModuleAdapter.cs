@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using AddinExpress.MSO;
 using Microsoft.Office.Interop.Outlook;
@@ -16,6 +17,13 @@ namespace Melridor.Chilibase.AddInN
     {
         public delegate void SetBoolMethod(bool value);
         public delegate void SetExplorerPositionMethod(ExplorerPosition value);
+
+        /// <summary>
+        /// The maker's help page and mail addresses.
+        /// </summary>
+        private const string HelpUrl = "https://www.chilibase.example/help";
+        private const string ErrorReportAddress = "support@chilibase.example";
+        private const string RegistrationAddress = "registration@chilibase.example";
 
         public static AddinModuleAdapter Instance { get; set; }
 
@@ -77,16 +85,19 @@ namespace Melridor.Chilibase.AddInN
             fullIndex.Click += delegate { Index(true); };
             quickIndex.Click += delegate { Index(false); };
             AutoRankButton = autoRank;
-            AutoRankButton.Click += delegate
-            {
-                Settings.AutoRank = !Settings.AutoRank;
-                if (Settings.AutoRank) Persons.RankByRelevance();
-                ApplySettings();
-            };
+            AutoRankButton.Click += delegate { Settings.AutoRank = !Settings.AutoRank; ApplySettings(); };
             ShowMeButton = showMe;
             ShowMeButton.Click += delegate { Settings.ShowMe = !Settings.ShowMe; ApplySettings(); };
             ShowSpamButton = showSpam;
             ShowSpamButton.Click += delegate { Settings.ShowSpam = !Settings.ShowSpam; ApplySettings(); };
+            options.Click += delegate { ShowSettings(); };
+            help.Click += delegate { Help.ShowHelp(null, HelpUrl); };
+            reportError.Click += delegate { ComposeMail(ErrorReportAddress, "error report"); };
+            registration.Click += delegate { ComposeMail(RegistrationAddress, "registration request"); };
+            info.Click += delegate
+            {
+                using (Dialog about = Dialog.CreateAbout(ProductName, ProductVersion)) about.ShowDialog();
+            };
             Buttons = new ADXCommandBarButton[] { fullIndex, quickIndex, options, autoRank, showMe, showSpam, help, reportError, registration, info }
                 .Concat(PositionButtons.Keys).Concat(ColumnButtons).ToArray();
             setMainViewerEnabled(true);
@@ -152,12 +163,53 @@ namespace Melridor.Chilibase.AddInN
             RefreshMainControls();
         }
 
+        private static string ProductName
+        {
+            get { return ((AssemblyProductAttribute)Attribute.GetCustomAttribute(typeof(AddinModuleAdapter).Assembly, typeof(AssemblyProductAttribute))).Product; }
+        }
+
+        private static Version ProductVersion
+        {
+            get { return typeof(AddinModuleAdapter).Assembly.GetName().Version; }
+        }
+
         /// <summary>
-        /// Stores the settings and applies them: the panel's position, every open panel and the menu.
+        /// Lets the user edit a copy of the settings; OK stores and applies it.
+        /// </summary>
+        private void ShowSettings()
+        {
+            Settings copy = Settings.Copy();
+            PropertyGrid grid = new PropertyGrid();
+            grid.SelectedObject = copy;
+            using (Dialog dialog = new Dialog(ProductName + " Settings", grid, true))
+            {
+                if (dialog.ShowDialog() != DialogResult.OK) return;
+            }
+            Settings = copy;
+            ApplySettings();
+        }
+
+        /// <summary>
+        /// Composes a mail to the maker with the add-in's version and displays it for the user to
+        /// complete and send.
+        /// </summary>
+        private void ComposeMail(string to, string subject)
+        {
+            MailItem mail = (MailItem)HostApplication.CreateItem(OlItemType.olMailItem);
+            mail.To = to;
+            mail.Subject = ProductName + " " + subject;
+            mail.Body = ProductName + " version " + ProductVersion + "\r\n\r\n";
+            mail.Display();
+        }
+
+        /// <summary>
+        /// Stores the settings and applies them: the ranks, the panel's position, every open panel
+        /// and the menu.
         /// </summary>
         private void ApplySettings()
         {
             Storage.Save(Settings, Settings.FileName);
+            if (Settings.AutoRank) Persons.RankByRelevance();
             SetMainViewerPosition(Settings.Position);
             RefreshMainControls();
             RefreshMainMenuActions();

@@ -22,6 +22,13 @@ namespace Melridor.Chilibase.AddInN
         public bool ShowMe { get; set; }
         public bool ShowSpam { get; set; }
         public bool AutoRank { get; set; }
+
+        public Settings Copy()
+        {
+            Settings copy = (Settings)MemberwiseClone();
+            copy.Columns = (bool[])Columns.Clone();
+            return copy;
+        }
     }
 
     /// <summary>
