@@ -65,7 +65,7 @@ namespace Melridor.Chilibase.AddInN
                 {
                     read++;
                     DateTime time = mail.ReceivedTime;
-                    List<Person> exchanged = new List<Person>();
+                    HashSet<Person> exchanged = new HashSet<Person>();
                     Person sender = See(mail.SenderEmailAddress, mail.SenderName, me, junk);
                     sender.LastFrom = Newest(sender.LastFrom, time);
                     exchanged.Add(sender);
@@ -75,7 +75,7 @@ namespace Melridor.Chilibase.AddInN
                         if (!sender.Me) continue;
                         person.LastAbstractReceiver = Newest(person.LastAbstractReceiver, time);
                         if (recipient.Type == (int)OlMailRecipientType.olTo) person.LastReceiver = Newest(person.LastReceiver, time);
-                        if (!exchanged.Contains(person)) exchanged.Add(person);
+                        exchanged.Add(person);
                     }
                     foreach (Person person in exchanged)
                     {
