@@ -32,9 +32,9 @@ namespace Melridor.Chilibase.AddInN
 	[ProgId("Melridor.Chilibase"), Guid("66B04BCE-D263-4754-BA60-8AF3525E8608")]
 	public class AddinModule : ADXAddinModule
 	{
-		private ADXOlFormsManager adxOlFormsManager1;
+		private ADXOlFormsManager adxOlFormsManager;
 		private ADXOlFormsCollectionItem MainViewerOlFormsCollectionItem;
-		private ADXOlExplorerCommandBar adxOlExplorerCommandBar1;
+		private ADXOlExplorerCommandBar adxOlExplorerCommandBar;
 		private ADXCommandBarPopup ChilibaseCommandBarPopup;
 		public ADXCommandBarButton FullIndexCommandBarButton;
 		public ADXCommandBarButton InfoCommandBarButton;
@@ -43,9 +43,9 @@ namespace Melridor.Chilibase.AddInN
 		private ADXCommandBarButton ShowSpamCommandBarButton;
 		private ADXCommandBarButton AutoRankCommandBarButton;
 		private ADXCommandBarButton RegistrationInfoCommandBarButton;
-		private ADXCommandBarButton OptionsCommandBarButton1;
+		private ADXCommandBarButton OptionsCommandBarButton;
 		private ADXCommandBarButton HelpCommandBarButton;
-		private ADXCommandBarButton ReportErrorCommandBarButton1;
+		private ADXCommandBarButton ReportErrorCommandBarButton;
 		private ADXOutlookAppEvents adxOutlookEvents;
 		private ADXCommandBarPopup PositionCommandBarPopup;
 		private ADXCommandBarButton BottomNavigatorPaneCommandBarButton;
@@ -84,13 +84,13 @@ namespace Melridor.Chilibase.AddInN
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.adxOlFormsManager1 = new AddinExpress.OL.ADXOlFormsManager(this.components);
+            this.adxOlFormsManager = new AddinExpress.OL.ADXOlFormsManager(this.components);
             this.MainViewerOlFormsCollectionItem = new AddinExpress.OL.ADXOlFormsCollectionItem(this.components);
-            this.adxOlExplorerCommandBar1 = new AddinExpress.MSO.ADXOlExplorerCommandBar(this.components);
+            this.adxOlExplorerCommandBar = new AddinExpress.MSO.ADXOlExplorerCommandBar(this.components);
             this.ChilibaseCommandBarPopup = new AddinExpress.MSO.ADXCommandBarPopup(this.components);
             this.QuickIndexCommandBarButton = new AddinExpress.MSO.ADXCommandBarButton(this.components);
             this.FullIndexCommandBarButton = new AddinExpress.MSO.ADXCommandBarButton(this.components);
-            this.OptionsCommandBarButton1 = new AddinExpress.MSO.ADXCommandBarButton(this.components);
+            this.OptionsCommandBarButton = new AddinExpress.MSO.ADXCommandBarButton(this.components);
             this.AutoRankCommandBarButton = new AddinExpress.MSO.ADXCommandBarButton(this.components);
             this.ShowMeCommandBarButton = new AddinExpress.MSO.ADXCommandBarButton(this.components);
             this.ShowSpamCommandBarButton = new AddinExpress.MSO.ADXCommandBarButton(this.components);
@@ -116,16 +116,16 @@ namespace Melridor.Chilibase.AddInN
             this.ShowLastReceiverColumnCommandBarButton = new AddinExpress.MSO.ADXCommandBarButton(this.components);
             this.ShowLastFromColumnCommandBarButton = new AddinExpress.MSO.ADXCommandBarButton(this.components);
             this.HelpCommandBarButton = new AddinExpress.MSO.ADXCommandBarButton(this.components);
-            this.ReportErrorCommandBarButton1 = new AddinExpress.MSO.ADXCommandBarButton(this.components);
+            this.ReportErrorCommandBarButton = new AddinExpress.MSO.ADXCommandBarButton(this.components);
             this.RegistrationInfoCommandBarButton = new AddinExpress.MSO.ADXCommandBarButton(this.components);
             this.InfoCommandBarButton = new AddinExpress.MSO.ADXCommandBarButton(this.components);
             this.adxOutlookEvents = new AddinExpress.MSO.ADXOutlookAppEvents(this.components);
             this.ShowRelevanceColumnCommandBarButton = new AddinExpress.MSO.ADXCommandBarButton(this.components);
             // 
-            // adxOlFormsManager1
+            // adxOlFormsManager
             // 
-            this.adxOlFormsManager1.Items.Add(this.MainViewerOlFormsCollectionItem);
-            this.adxOlFormsManager1.SetOwner(this);
+            this.adxOlFormsManager.Items.Add(this.MainViewerOlFormsCollectionItem);
+            this.adxOlFormsManager.SetOwner(this);
             // 
             // MainViewerOlFormsCollectionItem
             // 
@@ -135,14 +135,14 @@ namespace Melridor.Chilibase.AddInN
             this.MainViewerOlFormsCollectionItem.ExplorerLayout = AddinExpress.OL.ADXOlExplorerLayout.olExplorerLayoutReadingPaneRight;
             this.MainViewerOlFormsCollectionItem.FormClassName = "Melridor.Chilibase.AddInN.MainControlAdapter";
             // 
-            // adxOlExplorerCommandBar1
+            // adxOlExplorerCommandBar
             // 
-            this.adxOlExplorerCommandBar1.CommandBarName = "Menu Bar";
-            this.adxOlExplorerCommandBar1.CommandBarTag = "f4e963b1-c3ba-45e1-b862-cece032125f1";
-            this.adxOlExplorerCommandBar1.Controls.Add(this.ChilibaseCommandBarPopup);
-            this.adxOlExplorerCommandBar1.ItemTypes = AddinExpress.MSO.ADXOlExplorerItemTypes.olMailItem | AddinExpress.MSO.ADXOlExplorerItemTypes.olContactItem;
-            this.adxOlExplorerCommandBar1.Temporary = true;
-            this.adxOlExplorerCommandBar1.UpdateCounter = 6;
+            this.adxOlExplorerCommandBar.CommandBarName = "Menu Bar";
+            this.adxOlExplorerCommandBar.CommandBarTag = "f4e963b1-c3ba-45e1-b862-cece032125f1";
+            this.adxOlExplorerCommandBar.Controls.Add(this.ChilibaseCommandBarPopup);
+            this.adxOlExplorerCommandBar.ItemTypes = AddinExpress.MSO.ADXOlExplorerItemTypes.olMailItem | AddinExpress.MSO.ADXOlExplorerItemTypes.olContactItem;
+            this.adxOlExplorerCommandBar.Temporary = true;
+            this.adxOlExplorerCommandBar.UpdateCounter = 6;
             // 
             // ChilibaseCommandBarPopup
             // 
@@ -150,14 +150,14 @@ namespace Melridor.Chilibase.AddInN
             this.ChilibaseCommandBarPopup.Caption = "Chilibase";
             this.ChilibaseCommandBarPopup.Controls.Add(this.QuickIndexCommandBarButton);
             this.ChilibaseCommandBarPopup.Controls.Add(this.FullIndexCommandBarButton);
-            this.ChilibaseCommandBarPopup.Controls.Add(this.OptionsCommandBarButton1);
+            this.ChilibaseCommandBarPopup.Controls.Add(this.OptionsCommandBarButton);
             this.ChilibaseCommandBarPopup.Controls.Add(this.AutoRankCommandBarButton);
             this.ChilibaseCommandBarPopup.Controls.Add(this.ShowMeCommandBarButton);
             this.ChilibaseCommandBarPopup.Controls.Add(this.ShowSpamCommandBarButton);
             this.ChilibaseCommandBarPopup.Controls.Add(this.PositionCommandBarPopup);
             this.ChilibaseCommandBarPopup.Controls.Add(this.ColumnsCommandBarPopup);
             this.ChilibaseCommandBarPopup.Controls.Add(this.HelpCommandBarButton);
-            this.ChilibaseCommandBarPopup.Controls.Add(this.ReportErrorCommandBarButton1);
+            this.ChilibaseCommandBarPopup.Controls.Add(this.ReportErrorCommandBarButton);
             this.ChilibaseCommandBarPopup.Controls.Add(this.RegistrationInfoCommandBarButton);
             this.ChilibaseCommandBarPopup.Controls.Add(this.InfoCommandBarButton);
             this.ChilibaseCommandBarPopup.ControlTag = "4ad44832-f673-44a4-a033-9d638ee2f1f2";
@@ -185,15 +185,15 @@ namespace Melridor.Chilibase.AddInN
             this.FullIndexCommandBarButton.Temporary = true;
             this.FullIndexCommandBarButton.UpdateCounter = 8;
             // 
-            // OptionsCommandBarButton1
+            // OptionsCommandBarButton
             // 
-            this.OptionsCommandBarButton1.BeginGroup = true;
-            this.OptionsCommandBarButton1.Caption = "Settings...";
-            this.OptionsCommandBarButton1.ControlTag = "b9f9b2a6-8a7d-4a04-a495-7bf5ed5ff2cd";
-            this.OptionsCommandBarButton1.Enabled = false;
-            this.OptionsCommandBarButton1.ImageTransparentColor = System.Drawing.Color.Transparent;
-            this.OptionsCommandBarButton1.Temporary = true;
-            this.OptionsCommandBarButton1.UpdateCounter = 5;
+            this.OptionsCommandBarButton.BeginGroup = true;
+            this.OptionsCommandBarButton.Caption = "Settings...";
+            this.OptionsCommandBarButton.ControlTag = "b9f9b2a6-8a7d-4a04-a495-7bf5ed5ff2cd";
+            this.OptionsCommandBarButton.Enabled = false;
+            this.OptionsCommandBarButton.ImageTransparentColor = System.Drawing.Color.Transparent;
+            this.OptionsCommandBarButton.Temporary = true;
+            this.OptionsCommandBarButton.UpdateCounter = 5;
             // 
             // AutoRankCommandBarButton
             // 
@@ -441,14 +441,14 @@ namespace Melridor.Chilibase.AddInN
             this.HelpCommandBarButton.Temporary = true;
             this.HelpCommandBarButton.UpdateCounter = 4;
             // 
-            // ReportErrorCommandBarButton1
+            // ReportErrorCommandBarButton
             // 
-            this.ReportErrorCommandBarButton1.Caption = "Report Error...";
-            this.ReportErrorCommandBarButton1.ControlTag = "78eac86b-a7a1-4cfb-8f75-e5e2be3098a9";
-            this.ReportErrorCommandBarButton1.Enabled = false;
-            this.ReportErrorCommandBarButton1.ImageTransparentColor = System.Drawing.Color.Transparent;
-            this.ReportErrorCommandBarButton1.Temporary = true;
-            this.ReportErrorCommandBarButton1.UpdateCounter = 3;
+            this.ReportErrorCommandBarButton.Caption = "Report Error...";
+            this.ReportErrorCommandBarButton.ControlTag = "78eac86b-a7a1-4cfb-8f75-e5e2be3098a9";
+            this.ReportErrorCommandBarButton.Enabled = false;
+            this.ReportErrorCommandBarButton.ImageTransparentColor = System.Drawing.Color.Transparent;
+            this.ReportErrorCommandBarButton.Temporary = true;
+            this.ReportErrorCommandBarButton.UpdateCounter = 3;
             // 
             // RegistrationInfoCommandBarButton
             // 
@@ -565,7 +565,7 @@ namespace Melridor.Chilibase.AddInN
 					new AddinModuleAdapter.SetExplorerPositionMethod(SetMainViewerPosition),
 					FullIndexCommandBarButton,
 					QuickIndexCommandBarButton,
-					OptionsCommandBarButton1,
+					OptionsCommandBarButton,
 					AutoRankCommandBarButton,
 					ShowMeCommandBarButton,
 					ShowSpamCommandBarButton,
@@ -580,7 +580,7 @@ namespace Melridor.Chilibase.AddInN
 					BottomNavigatorPaneCommandBarButton,
 					OffCommandBarButton,
 					HelpCommandBarButton,
-					ReportErrorCommandBarButton1,
+					ReportErrorCommandBarButton,
 					RegistrationInfoCommandBarButton,
 					InfoCommandBarButton,
 					ShowRankColumnCommandBarButton,
