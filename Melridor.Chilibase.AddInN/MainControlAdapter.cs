@@ -62,7 +62,7 @@ namespace Melridor.Chilibase.AddInN
             AddinModuleAdapter.UnregisterMainControl(MainControl);
         }
          
-        private void TestMainControl_Shown(object sender, EventArgs e)
+        private void MainControlAdapter_Shown(object sender, EventArgs e)
         {
             // Marks the control as registered, so Dispose will unregister it.
             IsReleased = false;
@@ -74,13 +74,13 @@ namespace Melridor.Chilibase.AddInN
         {
             this.SuspendLayout();
             // 
-            // TestMainControl
+            // MainControlAdapter
             // 
             this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
             this.ClientSize = new System.Drawing.Size(950, 487);
             this.Name = "Chilibase";
             this.Text = "Chilibase";
-            this.Shown += new System.EventHandler(TestMainControl_Shown);
+            this.Shown += new System.EventHandler(MainControlAdapter_Shown);
             this.ResumeLayout(false);
 
         }
