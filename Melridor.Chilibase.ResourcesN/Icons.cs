@@ -55,9 +55,7 @@ namespace Melridor.Chilibase.ResourcesN
     private static System.Drawing.Icon CreateIcon(System.Drawing.Image source)
     {
       Bitmap bitmap = (Bitmap)source;
-      IntPtr pIcon = bitmap.GetHicon();
-      Icon icon = Icon.FromHandle(pIcon);
-      return icon;
+      return Icon.FromHandle(bitmap.GetHicon());
     }
 
     private static System.Drawing.Icon CreateGrayed(System.Drawing.Image source)
@@ -75,7 +73,7 @@ namespace Melridor.Chilibase.ResourcesN
             new float[] {1, 0, 0, 0, 0},
             new float[] {0, 1, 0, 0, 0},
             new float[] {0, 0, 1, 0, 0},
-            new float[] {0, 0, 0, (float)0.2, 0},
+            new float[] {0, 0, 0, 0.2f, 0},
             new float[] {0, 0, 0, 0, 1}
           }),
           ColorMatrixFlag.Default,
@@ -87,8 +85,7 @@ namespace Melridor.Chilibase.ResourcesN
         attributes);
         // GetHicon copies the pixels, so the icon still works after the using block disposes
         // image.
-        Icon icon = CreateIcon(image);
-        return icon;
+        return CreateIcon(image);
       }
     }
     #endregion
