@@ -629,7 +629,7 @@ namespace Melridor.Chilibase.AddInN
 
 		/// <summary>
 		/// Keeps the menu and panel layout in step with the adapter's settings whenever an explorer
-		/// becomes active; does nothing before initialization or after shutdown cleared nothing.
+		/// becomes active; does nothing before initialization or after shutdown.
 		/// </summary>
 		private void adxOutlookEvents_ExplorerActivate(object sender, object explorer)
 		{
